@@ -1,0 +1,67 @@
+// The stand-in for Unity's player: loads the "logo" scene, runs the frames and passes on the player's
+// input, one command a line from standard input (see README.md).
+using System;
+using System.Globalization;
+using System.Reflection;
+using UnityEngine;
+
+public static partial class Example {
+	public static void Main() {
+		Start();
+		string line;
+		while ((line = Console.ReadLine()) != null) Command(line);
+	}
+
+	public static void Start() {
+		UnityEngine.Random.seed = 1;
+		Engine.AddLevel("logo", Logo);
+		Engine.AddLevel("gameplay", Gameplay);
+		Application.LoadLevel("logo");
+		Engine.Flush();
+	}
+
+	public static void Command(string line) {
+		var words = line.Trim().Split(' ', 2);
+		var arg = words.Length > 1 ? words[1].Trim() : "";
+		switch (words[0]) {
+		case "":
+			break;
+		case "wait":
+			for (int frames = (int)Math.Round(float.Parse(arg, CultureInfo.InvariantCulture) * 60); frames > 0; frames--) Engine.Frame();
+			break;
+		case "tap":
+			if (controller) controller.gameObject.SendMessage("OnMouseDown");
+			break;
+		case "press":
+			if (!GameUIManger.instance || typeof(GameUIManger).GetMethod(arg, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) == null)
+				Console.WriteLine("no button " + arg);
+			else
+				GameUIManger.instance.gameObject.SendMessage(arg);
+			break;
+		case "hit":
+			Hit(arg);
+			break;
+		case "look":
+			foreach (var label in labels)
+				if (label && label.gameObject.activeInHierarchy) Console.WriteLine(label.gameObject.name + ": " + label.text);
+			break;
+		default:
+			if (!words[0].StartsWith("#")) Console.WriteLine("unknown command " + line);
+			break;
+		}
+		Engine.Flush();
+	}
+
+	// The physics engine's contact: the player meets a spawned object whose name holds the word.
+	static void Hit(string word) {
+		if (controller && player.instance) {
+			foreach (Transform spawned in controller.transform) {
+				if (spawned.gameObject.name.Contains(word)) {
+					player.instance.gameObject.SendMessage("OnTriggerEnter", spawned.GetComponent<Collider>());
+					return;
+				}
+			}
+		}
+		Console.WriteLine("nothing named " + word + " on screen");
+	}
+}
