@@ -2,11 +2,14 @@
 // input, one command a line from standard input (see README.md).
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
 public static partial class Example {
-	public static void Main() {
+	// The one argument, when given, is the file of the saved prefs: a new file is a first launch.
+	public static void Main(string[] args) {
+		if (args.Length > 0) PlayerPrefs.path = args[0];
 		Start();
 		string line;
 		while ((line = Console.ReadLine()) != null) Command(line);
@@ -52,16 +55,15 @@ public static partial class Example {
 		Engine.Flush();
 	}
 
-	// The physics engine's contact: the player meets a spawned object whose name holds the word.
+	// The physics engine's contact: the player meets the spawned object, of those whose name holds the word,
+	// that is nearest to it.
 	static void Hit(string word) {
-		if (controller && player.instance) {
-			foreach (Transform spawned in controller.transform) {
-				if (spawned.gameObject.name.Contains(word)) {
-					player.instance.gameObject.SendMessage("OnTriggerEnter", spawned.GetComponent<Collider>());
-					return;
-				}
-			}
-		}
-		Console.WriteLine("nothing named " + word + " on screen");
+		var touched = !controller || !player.instance ? null : controller.transform.Cast<Transform>()
+			.Where(spawned => spawned.gameObject.name.Contains(word))
+			.OrderBy(spawned => Math.Abs(spawned.position.y - player.instance.transform.position.y)).FirstOrDefault();
+		if (touched == null)
+			Console.WriteLine("nothing named " + word + " on screen");
+		else
+			player.instance.gameObject.SendMessage("OnTriggerEnter", touched.GetComponent<Collider>());
 	}
 }

@@ -99,7 +99,7 @@ namespace UnityEngine {
 		public static void print(object message) { Engine.Log(message); }
 	}
 
-	public class Transform : Component {
+	public class Transform : Component, IEnumerable {
 		public Vector3 localPosition, eulerAngles;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		Transform parentTransform;
