@@ -30,7 +30,9 @@ public static partial class Example {
 		case "":
 			break;
 		case "wait":
-			for (int frames = (int)Math.Round(float.Parse(arg, CultureInfo.InvariantCulture) * 60); frames > 0; frames--) Engine.Frame();
+			float seconds;
+			if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) goto default;
+			for (int frames = (int)Math.Round(seconds * 60); frames > 0; frames--) Engine.Frame();
 			break;
 		case "tap":
 			if (controller) controller.gameObject.SendMessage("OnMouseDown");

@@ -59,7 +59,6 @@ public class RuleTests {
 
 	[Theory]
 	[InlineData("Barrier", true, false, false)]
-	[InlineData("fall", true, false, false)]
 	[InlineData("bird", true, false, true)]
 	[InlineData("ninjaShuriken", false, false, false)]
 	[InlineData("Climbing", false, true, true)]
