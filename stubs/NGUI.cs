@@ -8,13 +8,9 @@ public class UILabel : MonoBehaviour {
 public class UISprite : MonoBehaviour { }
 
 public class UI2DSprite : MonoBehaviour {
-	public float width, height;
+	public float width;
 
-	public void SetRect(float x, float y, float width, float height) {
-		transform.localPosition = new Vector3(x + width / 2, y + height / 2, 0);
-		this.width = width;
-		this.height = height;
-	}
+	public void SetRect(float x, float y, float width, float height) { this.width = width; }
 }
 
 // Pulses the scale while enabled; nothing is drawn here, so it only holds its state.

@@ -242,8 +242,8 @@ namespace UnityEngine {
 			foreach (var o in map.Values) {
 				for (var t = o.GetType(); t != typeof(Object); t = t.BaseType)
 					foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-						var v = f.GetValue(o) as Object;
-						if (!ReferenceEquals(v, null) && map.ContainsKey(v)) f.SetValue(o, map[v]);
+						Object copied;
+						if (f.GetValue(o) is Object v && map.TryGetValue(v, out copied)) f.SetValue(o, copied);
 					}
 			}
 			copy.transform.parent = null;
