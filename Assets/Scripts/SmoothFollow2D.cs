@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class SmoothFollow2D : MonoBehaviour
@@ -29,9 +28,9 @@ public class SmoothFollow2D : MonoBehaviour
     {
         targetPosition = target.position;
         if (targetPosition.x <= 5)
-            thisTransform.Rotate((float)0, (float)0, rotateSpeed);
+            thisTransform.Rotate(0, 0, rotateSpeed);
         else
-            thisTransform.Rotate((float)0, (float)0, -rotateSpeed);
+            thisTransform.Rotate(0, 0, -rotateSpeed);
         thisTransform.position = targetPosition;
         count += speed*Time.deltaTime;
         var sinVar = Mathf.Sin(count);

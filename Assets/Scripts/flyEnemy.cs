@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class flyEnemy : MonoBehaviour
@@ -38,7 +37,7 @@ public class flyEnemy : MonoBehaviour
 
     public virtual void createNewFly()
     {
-        var newFly = (GameObject)(Instantiate(gameObject, previousPosition, (Quaternion)Quaternion.identity));
+        var newFly = (GameObject)Instantiate(gameObject, previousPosition, Quaternion.identity);
         newFly.name = "beeEnemy";
         Destroy(gameObject);
     }
@@ -54,7 +53,7 @@ public class flyEnemy : MonoBehaviour
             target = new Vector3(20, -16, -5);
         else
             target = new Vector3(-20, -16, -5);
-        Destroy(gameObject, (float)4);
+        Destroy(gameObject, 4);
     }
 
     public virtual void Update()

@@ -19,12 +19,10 @@ public class moveClouds : MonoBehaviour
 
     public virtual void Updates()
     {
-        Vector3 position;
         if (trans.position.x < -15)
         {
-            int num2 = 25;
-            position = trans.position;
-            position.x = (float)num2;
+            var position = trans.position;
+            position.x = 25;
             trans.position = position;
         }
         trans.Translate(speed*Time.deltaTime, 0, 0);
