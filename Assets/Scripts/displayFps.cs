@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class displayFps : MonoBehaviour
@@ -35,7 +34,7 @@ public class displayFps : MonoBehaviour
         frames++;
         if (timeleft <= 0)
         {
-            gui.text = RuntimeServices.op_Addition(string.Empty, (accum/frames).ToString("f2"));
+            gui.text = string.Empty + (accum/frames).ToString("f2");
             timeleft = updateInterval;
             accum = 0;
             frames = 0;
