@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The rules that the jobs rest on, related cases grouped.
+// The rules that the game's play rests on, related cases grouped.
 public class RuleTests {
 	static GameController controller { get { return Example.controller; } }
 

@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One test a job of ../shared/JOBS.md, run through the example's scenes and frames.
-public class JobTests {
+// One test for each thing the game does, run through the example's scenes and frames.
+public class GameTests {
 	static GameController controller { get { return Example.controller; } }
 
 	static int Spawned() { return controller.transform.Cast<Transform>().Count(); }
